@@ -77,6 +77,7 @@ namespace OKSTRAWerkzeug
                         selsn = comboBoxVersion.Items.Count - 1;
                     }
                 }
+                this.selectedVersion = selsn;
                 if (comboBoxVersion.Items.Count > 0) {
                     comboBoxVersion.SelectedIndex =
                         selsn != -1 ? selsn : this.comboBoxVersion.Items.Count - 1;

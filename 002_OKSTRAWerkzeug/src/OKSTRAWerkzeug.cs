@@ -1,0 +1,102 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Windows.Forms;
+
+namespace OKSTRAWerkzeug
+{
+    /// <summary>
+    /// Hauptfenster des OKSTRA-Werkzeugs
+    /// </summary>
+    public class OKSTRAWerkzeug : Form
+    {
+        private SortedList versionen = new SortedList();
+        private Oklabi_NET.Version gewählteVersion = null;
+        private MenuStrip menuStrip = new MenuStrip();
+        private ProgressBar progressBar = new ProgressBar();
+
+        [STAThread]
+        public static void Main() {
+            Application.EnableVisualStyles();
+            Application.Run(new OKSTRAWerkzeug());
+        }
+
+        public OKSTRAWerkzeug() {
+            this.Text = "OKSTRA-Werkzeug";
+            this.Size = new System.Drawing.Size(640, 400);
+            foreach (Oklabi_NET.Version v in Oklabi_NET.Version.GibVersionen()) {
+                this.versionen.Add(v.GibName(), v);
+            }
+            this.gewählteVersion = (Oklabi_NET.Version)this.versionen.GetByIndex(this.versionen.Count - 1);
+            ToolStripMenuItem datei = new ToolStripMenuItem("Datei");
+            datei.DropDownItems.Add("WFS-Anbindung...", null, this.WFSAnbindung_Click);
+            this.menuStrip.Items.Add(datei);
+            this.progressBar.Dock = DockStyle.Bottom;
+            this.Controls.Add(this.progressBar);
+            this.Controls.Add(this.menuStrip);
+            this.MainMenuStrip = this.menuStrip;
+        }
+
+        /// <summary>
+        /// Zeigt eine Meldung an.
+        /// </summary>
+        /// <param name="vorgabe">Antwort, wenn keine Anzeige erfolgt</param>
+        public static DialogResult MessageBoxShow(string text, string caption, MessageBoxButtons buttons,
+                                                  MessageBoxIcon icon, DialogResult vorgabe) {
+            return MessageBox.Show(text, caption, buttons, icon);
+        }
+
+        /// <summary>
+        /// Die Modell-Versionen (Name -> Oklabi_NET.Version)
+        /// </summary>
+        public SortedList Versionen {
+            get { return this.versionen; }
+        }
+
+        public Oklabi_NET.Version GewählteVersion {
+            get { return this.gewählteVersion; }
+        }
+
+        public ProgressBar Fortschritt {
+            get { return this.progressBar; }
+        }
+
+        /// <summary>
+        /// Lässt den Benutzer eine Datei wählen
+        /// </summary>
+        /// <returns>Pfad der Datei, "" wenn keine gewählt wurde</returns>
+        public string WähleDateiAus(string titel, string filter, string endung, bool neu) {
+            using (OpenFileDialog dialog = new OpenFileDialog()) {
+                dialog.Title = titel;
+                dialog.Filter = filter;
+                dialog.DefaultExt = endung;
+                dialog.CheckFileExists = !neu;
+                return dialog.ShowDialog() == DialogResult.OK ? dialog.FileName : "";
+            }
+        }
+
+        /// <summary>
+        /// Zeigt den Text einer Datei in einem Fenster
+        /// </summary>
+        public void ZeigeDateiAn(string pfadname, string titel) {
+            using (Form fenster = new Form()) {
+                TextBox textBox = new TextBox();
+                textBox.Multiline = true;
+                textBox.ReadOnly = true;
+                textBox.ScrollBars = ScrollBars.Both;
+                textBox.Dock = DockStyle.Fill;
+                textBox.Lines = File.ReadAllLines(pfadname);
+                fenster.Text = titel;
+                fenster.Size = new System.Drawing.Size(700, 500);
+                fenster.Controls.Add(textBox);
+                fenster.ShowDialog();
+            }
+        }
+
+        private void WFSAnbindung_Click(object sender, EventArgs e) {
+            using (WFSAnbindung wfs = new WFSAnbindung(this)) {
+                wfs.ShowDialog(this);
+            }
+        }
+    }
+}

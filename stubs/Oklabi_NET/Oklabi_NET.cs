@@ -1,0 +1,157 @@
+/*
+ * Stand-in für die Bibliothek Oklabi_NET, die hier nicht zu haben ist.
+ * Enthält nur die Teile, die das OKSTRA-Werkzeug und das Plugin aufrufen.
+ */
+using System;
+using System.IO;
+using System.Net;
+using System.Text;
+
+namespace Oklabi_NET
+{
+    public enum eMeldTyp { fehler }
+
+    //.............................................................................
+    /// <summary>
+    /// Umgebung der Bibliothek: Meldungen
+    /// </summary>
+    public static class Umgebung
+    {
+        /// <summary>
+        /// Schreibt die Meldung mit ihrem Typ auf die Standardfehlerausgabe
+        /// </summary>
+        public static void Melde(int nummer, string text, eMeldTyp typ)
+        {
+            Console.Error.WriteLine(typ + " (" + nummer + "): " + text);
+        }
+    }
+
+    //.............................................................................
+    /// <summary>
+    /// Version eines Fachdatenmodells, bekannt unter ihrem Namen
+    /// </summary>
+    public class Version
+    {
+        private static readonly string[] namen = { "OKSTRA-2.018", "OKSTRA-2.019", "OKSTRA-2.020", "OKSTRA-2.021" };
+        private readonly string name;
+
+        private Version(string name)
+        {
+            this.name = name;
+        }
+
+        /// <summary>
+        /// Alle Modell-Versionen, die die Bibliothek kennt
+        /// </summary>
+        public static Version[] GibVersionen()
+        {
+            return Array.ConvertAll(namen, n => new Version(n));
+        }
+
+        public string GibName()
+        {
+            return name;
+        }
+    }
+
+    //.............................................................................
+    /// <summary>
+    /// Eingabe per HTTP: sendet eine Anfrage und legt die Antwort in einer temporären Datei ab
+    /// </summary>
+    public class HttpEingabe
+    {
+        private string url = "";
+        private string request = "";
+        private string user = "";
+        private string password = "";
+        private bool post = false;
+        private string payload = "";
+        private string meldung = null;
+        private string pfadname = "";
+
+        private HttpEingabe()
+        {
+        }
+
+        public static HttpEingabe Erzeuge()
+        {
+            return new HttpEingabe();
+        }
+
+        public void SetzeURL(string url) { this.url = url; }
+
+        /// <summary>
+        /// Anfragetext, der an die URL angehängt wird
+        /// </summary>
+        public void SetzeRequest(string request) { this.request = request; }
+
+        public void SetzeUser(string user) { this.user = user; }
+
+        public void SetzePassword(string password) { this.password = password; }
+
+        public void SetzePostRequest(bool post) { this.post = post; }
+
+        public void SetzePayload(string payload) { this.payload = payload; }
+
+        /// <summary>
+        /// Sendet die Anfrage (nur beim ersten Aufruf) und speichert die Antwort.
+        /// </summary>
+        /// <returns>"" bei Erfolg, sonst eine Meldung mit der URL der Anfrage</returns>
+        public string GibFehlermeldung()
+        {
+            if (meldung != null)
+                return meldung;
+            string adresse = url + request;
+            try
+            {
+                WebRequest anfrage = WebRequest.Create(adresse);
+                if (user.Length > 0 || password.Length > 0)
+                {
+                    anfrage.Headers[HttpRequestHeader.Authorization] =
+                        "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(user + ":" + password));
+                }
+                if (post)
+                {
+                    byte[] daten = Encoding.UTF8.GetBytes(payload);
+                    anfrage.Method = "POST";
+                    anfrage.ContentType = "text/xml";
+                    using (Stream s = anfrage.GetRequestStream())
+                        s.Write(daten, 0, daten.Length);
+                }
+                using (WebResponse antwort = anfrage.GetResponse())
+                using (Stream ein = antwort.GetResponseStream())
+                {
+                    string datei = Path.GetTempFileName();
+                    using (FileStream aus = File.Create(datei))
+                        ein.CopyTo(aus);
+                    pfadname = datei;
+                }
+                meldung = "";
+            }
+            catch (Exception e)
+            {
+                meldung = adresse + ": " + e.Message;
+            }
+            return meldung;
+        }
+
+        /// <summary>
+        /// Datei mit der Antwort; ein nicht existierender Pfad, wenn die Anfrage fehlschlug
+        /// </summary>
+        public string GibPfadname()
+        {
+            GibFehlermeldung();
+            return pfadname;
+        }
+
+        /// <summary>
+        /// Löscht die Datei mit der Antwort
+        /// </summary>
+        public void Vernichte()
+        {
+            if (File.Exists(pfadname))
+                File.Delete(pfadname);
+            pfadname = "";
+        }
+    }
+}
