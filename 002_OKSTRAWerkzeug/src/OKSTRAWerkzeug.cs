@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Windows.Forms;
+using Oklabi_NET;
 
 namespace OKSTRAWerkzeug
 {
@@ -14,6 +15,8 @@ namespace OKSTRAWerkzeug
         private Oklabi_NET.Version gewählteVersion = null;
         private MenuStrip menuStrip = new MenuStrip();
         private ProgressBar progressBar = new ProgressBar();
+        private Label labelBestand = new Label();
+        private Datenbestand bestand = null;
 
         [STAThread]
         public static void Main() {
@@ -32,6 +35,8 @@ namespace OKSTRAWerkzeug
             datei.DropDownItems.Add("WFS-Anbindung...", null, this.WFSAnbindung_Click);
             this.menuStrip.Items.Add(datei);
             this.progressBar.Dock = DockStyle.Bottom;
+            this.labelBestand.Dock = DockStyle.Fill;
+            this.Controls.Add(this.labelBestand);
             this.Controls.Add(this.progressBar);
             this.Controls.Add(this.menuStrip);
             this.MainMenuStrip = this.menuStrip;
@@ -95,7 +100,11 @@ namespace OKSTRAWerkzeug
 
         private void WFSAnbindung_Click(object sender, EventArgs e) {
             using (WFSAnbindung wfs = new WFSAnbindung(this)) {
-                wfs.ShowDialog(this);
+                if (wfs.ShowDialog(this) == DialogResult.OK && !wfs.Abgebrochen) {
+                    this.bestand = Datenbestand.Erzeuge(wfs.Datei.GibPfadname());
+                    this.labelBestand.Text = "Bestand mit " + this.bestand.GibAnzahl() + " Objekten";
+                    wfs.Datei = null;
+                }
             }
         }
     }

@@ -6,10 +6,24 @@ using System;
 using System.IO;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
+using System.Xml;
 
 namespace Oklabi_NET
 {
     public enum eMeldTyp { fehler }
+
+    /// <summary>
+    /// Koordinatenreferenz- und Höhensysteme mit ihrem EPSG-Code, 0: keines
+    /// </summary>
+    public enum eKoordRefSys
+    {
+        keines = 0,
+        ETRS89_UTM32 = 25832,
+        ETRS89_UTM33 = 25833,
+        DHDN_GK3 = 31467,
+        DHHN2016 = 7837
+    }
 
     //.............................................................................
     /// <summary>
@@ -152,6 +166,61 @@ namespace Oklabi_NET
             if (File.Exists(pfadname))
                 File.Delete(pfadname);
             pfadname = "";
+        }
+    }
+
+    //.............................................................................
+    /// <summary>
+    /// Datenbestand aus einem GML-Dokument (z.B. der Antwort auf GetFeature)
+    /// </summary>
+    public class Datenbestand
+    {
+        private int anzahl = 0;
+        private eKoordRefSys koordRefSys = eKoordRefSys.keines;
+        private eKoordRefSys hoehensystem = eKoordRefSys.keines;
+
+        private Datenbestand()
+        {
+        }
+
+        /// <summary>
+        /// Liest die Objekte (wfs:member oder gml:featureMember) und das Bezugssystem (srsName) des Dokuments
+        /// </summary>
+        public static Datenbestand Erzeuge(string pfadname)
+        {
+            XmlDocument gml = new XmlDocument();
+            gml.Load(pfadname);
+            Datenbestand bestand = new Datenbestand();
+            bestand.anzahl = gml.SelectNodes("//*[local-name()='member' or local-name()='featureMember']" +
+                                             "[not(*[local-name()='FeatureCollection'])]").Count;
+            XmlNode srs = gml.SelectSingleNode("//@srsName");
+            if (srs != null)
+            {
+                foreach (Match code in Regex.Matches(srs.Value, @"EPSG(?::+|/0/)(\d+)"))
+                {
+                    int epsg = int.Parse(code.Groups[1].Value);
+                    if (epsg == (int)eKoordRefSys.DHHN2016)
+                        bestand.hoehensystem = eKoordRefSys.DHHN2016;
+                    else if (Enum.IsDefined(typeof(eKoordRefSys), epsg))
+                        bestand.koordRefSys = (eKoordRefSys)epsg;
+                }
+            }
+            return bestand;
+        }
+
+        public int GibAnzahl()
+        {
+            return anzahl;
+        }
+
+        public eKoordRefSys GibKoordRefSys()
+        {
+            return koordRefSys;
+        }
+
+        public eKoordRefSys GibHoehensystem()
+        {
+            return hoehensystem;
         }
     }
 }
