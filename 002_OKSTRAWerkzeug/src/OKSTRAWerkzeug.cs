@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Oklabi_NET;
 
@@ -40,6 +41,44 @@ namespace OKSTRAWerkzeug
             this.Controls.Add(this.progressBar);
             this.Controls.Add(this.menuStrip);
             this.MainMenuStrip = this.menuStrip;
+            this.LadePlugins();
+        }
+
+        /// <summary>
+        /// Lädt die Plugins aus dem Ordner Plugins und bietet jede Untergruppe im Menü unter Kategorie und Gruppe an
+        /// </summary>
+        private void LadePlugins() {
+            string ordner = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins");
+            if (!Directory.Exists(ordner)) {
+                return;
+            }
+            foreach (string dll in Directory.GetFiles(ordner, "*.dll")) {
+                foreach (Type typ in Assembly.LoadFrom(dll).GetTypes()) {
+                    if (typeof(IPlugin).IsAssignableFrom(typ) && !typ.IsAbstract) {
+                        IPlugin plugin = (IPlugin)Activator.CreateInstance(typ);
+                        ToolStripMenuItem gruppe = Untermenü(Untermenü(this.menuStrip.Items, plugin.Kategorie).DropDownItems, plugin.Gruppe);
+                        foreach (string untergruppe in plugin.Untergruppen) {
+                            gruppe.DropDownItems.Add(untergruppe, null, (sender, e) => this.FühreAus(plugin, untergruppe));
+                        }
+                    }
+                }
+            }
+        }
+
+        private static ToolStripMenuItem Untermenü(ToolStripItemCollection einträge, string text) {
+            foreach (ToolStripItem eintrag in einträge) {
+                if (eintrag.Text == text) {
+                    return (ToolStripMenuItem)eintrag;
+                }
+            }
+            ToolStripMenuItem neu = new ToolStripMenuItem(text);
+            einträge.Add(neu);
+            return neu;
+        }
+
+        private void FühreAus(IPlugin plugin, string untergruppe) {
+            plugin.Anzeige = true;
+            plugin.FuehreAus(this.bestand, new string[] { untergruppe }, null, null);
         }
 
         /// <summary>

@@ -3,6 +3,7 @@
  * Enthält nur die Teile, die das OKSTRA-Werkzeug und das Plugin aufrufen.
  */
 using System;
+using System.Collections;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -12,6 +13,11 @@ using System.Xml;
 namespace Oklabi_NET
 {
     public enum eMeldTyp { fehler }
+
+    /// <summary>
+    /// Aufzählungen, zu deren Werten die Umgebung Texte kennt
+    /// </summary>
+    public enum eAufzaehlungen { eKoordRefSys }
 
     /// <summary>
     /// Koordinatenreferenz- und Höhensysteme mit ihrem EPSG-Code, 0: keines
@@ -25,12 +31,36 @@ namespace Oklabi_NET
         DHHN2016 = 7837
     }
 
+    public class Fortschrittswaechter
+    {
+    }
+
+    public class Abbruchsignal
+    {
+    }
+
     //.............................................................................
     /// <summary>
-    /// Umgebung der Bibliothek: Meldungen
+    /// Umgebung der Bibliothek: Meldungen und Texte zu Aufzählungswerten
     /// </summary>
     public static class Umgebung
     {
+        private static readonly Hashtable koordRefSysTexte = new Hashtable {
+            { eKoordRefSys.keines, "nicht angegeben" },
+            { eKoordRefSys.ETRS89_UTM32, "ETRS89 / UTM Zone 32N (EPSG:25832)" },
+            { eKoordRefSys.ETRS89_UTM33, "ETRS89 / UTM Zone 33N (EPSG:25833)" },
+            { eKoordRefSys.DHDN_GK3, "DHDN / Gauß-Krüger Zone 3 (EPSG:31467)" },
+            { eKoordRefSys.DHHN2016, "DHHN2016 Normalhöhen (EPSG:7837)" }
+        };
+
+        /// <summary>
+        /// Text zu einem Wert einer Aufzählung, "" für einen unbekannten Wert
+        /// </summary>
+        public static string GibTextZuWert(eAufzaehlungen aufzaehlung, int wert)
+        {
+            return (string)koordRefSysTexte[(eKoordRefSys)wert] ?? "";
+        }
+
         /// <summary>
         /// Schreibt die Meldung mit ihrem Typ auf die Standardfehlerausgabe
         /// </summary>
