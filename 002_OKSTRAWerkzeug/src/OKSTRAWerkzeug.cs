@@ -84,7 +84,7 @@ namespace OKSTRAWerkzeug
         /// <summary>
         /// Zeigt eine Meldung an.
         /// </summary>
-        /// <param name="vorgabe">Antwort, wenn keine Anzeige erfolgt</param>
+        /// <param name="vorgabe">vorgegebene Antwort; das Werkzeug zeigt die Meldung stets an</param>
         public static DialogResult MessageBoxShow(string text, string caption, MessageBoxButtons buttons,
                                                   MessageBoxIcon icon, DialogResult vorgabe) {
             return MessageBox.Show(text, caption, buttons, icon);
