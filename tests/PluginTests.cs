@@ -24,10 +24,7 @@ namespace OKSTRAWerkzeug.Tests
                     Assert.EndsWith("Anzeige:  ja", text);
                 }));
                 Beantworte(() => Menü(werkzeug, "Datei", "WFS-Anbindung..."),
-                    Dialog(d => {
-                        Feld<TextBox>(d, "textBoxURL").Text = Dienst;
-                        Klicke(d, "buttonLesen");
-                    }),
+                    MitDienst("buttonLesen"),
                     WFSDatenTests.AlleObjektarten);
                 Beantworte(() => Menü(werkzeug, "Plugins", "Plugin-Test", "auweia"), Meldung(text => Assert.Contains(
                     "Daten:Bestand mit 5 Objekten, Koordinatenreferenzsystem: ETRS89 / UTM Zone 32N (EPSG:25832), " +

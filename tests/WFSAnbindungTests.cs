@@ -24,6 +24,16 @@ namespace OKSTRAWerkzeug.Tests
             return Bei<WFSAnbindung>(tue);
         }
 
+        /// <summary>
+        /// Im WFS-Dialog: URL des lokalen Dienstes eintragen und einen Knopf drücken
+        /// </summary>
+        public static Schritt MitDienst(string knopf) {
+            return Dialog(d => {
+                Feld<TextBox>(d, "textBoxURL").Text = Dienst;
+                Klicke(d, knopf);
+            });
+        }
+
         [Fact]
         public void StartÖffnetWFSDialog() {
             using (ImDialog(Dialog(d => {
@@ -38,10 +48,7 @@ namespace OKSTRAWerkzeug.Tests
         [Fact]
         public void EigenschaftenListenDieFeatureTypes() {
             using (ImDialog(
-                Dialog(d => {
-                    Feld<TextBox>(d, "textBoxURL").Text = Dienst;
-                    Klicke(d, "buttonCapabilities");
-                }),
+                MitDienst("buttonCapabilities"),
                 Objektarten("Abbrechen", liste =>
                     Assert.Equal(new[] { "ms:Netzknoten", "ms:Strassenelement" }, liste.Items.Cast<string>())),
                 Dialog(d => Klicke(d, "buttonClose")))) { }
@@ -50,10 +57,7 @@ namespace OKSTRAWerkzeug.Tests
         [Fact]
         public void ZeigenZeigtDieCapabilities() {
             using (ImDialog(
-                Dialog(d => {
-                    Feld<TextBox>(d, "textBoxURL").Text = Dienst;
-                    Klicke(d, "buttonShowCaps");
-                }),
+                MitDienst("buttonShowCaps"),
                 Bei<Form>(f => {
                     Assert.Contains("<Name>ms:Netzknoten</Name>", f.Controls[0].Text);
                     f.Close();

@@ -21,10 +21,7 @@ namespace OKSTRAWerkzeug.Tests
         [Fact]
         public void DatenZeigenZeigtDieAntwort() {
             using (ImDialog(
-                Dialog(d => {
-                    Feld<TextBox>(d, "textBoxURL").Text = Dienst;
-                    Klicke(d, "buttonGetData");
-                }),
+                MitDienst("buttonGetData"),
                 Objektarten("OK", liste => liste.SetItemChecked(0, true)),
                 Bei<Form>(f => {
                     Assert.Contains("<ms:Netzknoten gml:id=\"Netzknoten.1\">", f.Controls[0].Text);
@@ -37,10 +34,7 @@ namespace OKSTRAWerkzeug.Tests
         [Fact]
         public void DatenLesenFülltDenBestand() {
             using (OKSTRAWerkzeug werkzeug = ImDialog(
-                Dialog(d => {
-                    Feld<TextBox>(d, "textBoxURL").Text = Dienst;
-                    Klicke(d, "buttonLesen");
-                }),
+                MitDienst("buttonLesen"),
                 AlleObjektarten)) {
                 Assert.Equal("Bestand mit 5 Objekten", Bestand(werkzeug));
             }
@@ -49,10 +43,7 @@ namespace OKSTRAWerkzeug.Tests
         [Fact]
         public void OhneAuswahlAbbruchOderSchließenBleibtDerBestand() {
             using (OKSTRAWerkzeug werkzeug = ImDialog(
-                Dialog(d => {
-                    Feld<TextBox>(d, "textBoxURL").Text = Dienst;
-                    Klicke(d, "buttonLesen");
-                }),
+                MitDienst("buttonLesen"),
                 Objektarten("OK", liste => { }),
                 Meldung(text => Assert.Equal("Es wurde keine Auswahl von Objektarten vorgenommen.", text)),
                 Dialog(d => Klicke(d, "buttonLesen")),
