@@ -13,7 +13,6 @@ namespace OKSTRAWerkzeug
     public class OKSTRAWerkzeug : Form
     {
         private SortedList versionen = new SortedList();
-        private Oklabi_NET.Version gewählteVersion = null;
         private MenuStrip menuStrip = new MenuStrip();
         private ProgressBar progressBar = new ProgressBar();
         private Label labelBestand = new Label();
@@ -31,7 +30,6 @@ namespace OKSTRAWerkzeug
             foreach (Oklabi_NET.Version v in Oklabi_NET.Version.GibVersionen()) {
                 this.versionen.Add(v.GibName(), v);
             }
-            this.gewählteVersion = (Oklabi_NET.Version)this.versionen.GetByIndex(this.versionen.Count - 1);
             ToolStripMenuItem datei = new ToolStripMenuItem("Datei");
             datei.DropDownItems.Add("WFS-Anbindung...", null, this.WFSAnbindung_Click);
             this.menuStrip.Items.Add(datei);
@@ -97,8 +95,11 @@ namespace OKSTRAWerkzeug
             get { return this.versionen; }
         }
 
+        /// <summary>
+        /// Die neueste der Modell-Versionen
+        /// </summary>
         public Oklabi_NET.Version GewählteVersion {
-            get { return this.gewählteVersion; }
+            get { return (Oklabi_NET.Version)this.versionen.GetByIndex(this.versionen.Count - 1); }
         }
 
         public ProgressBar Fortschritt {

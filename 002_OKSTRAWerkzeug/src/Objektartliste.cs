@@ -45,10 +45,11 @@ namespace OKSTRAWerkzeug
         public void Fülle(string pfadname, Oklabi_NET.Version version) {
             XmlDocument caps = new XmlDocument();
             caps.Load(pfadname);
-            this.checkedListBox.Items.Clear();
+            ArrayList namen = new ArrayList();
             foreach (XmlNode name in caps.SelectNodes("//*[local-name()='FeatureType']/*[local-name()='Name']")) {
-                this.checkedListBox.Items.Add(name.InnerText.Trim());
+                namen.Add(name.InnerText.Trim());
             }
+            this.Fülle(namen);
         }
 
         /// <summary>
