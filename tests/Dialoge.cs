@@ -62,10 +62,10 @@ namespace OKSTRAWerkzeug.Tests
                 timer.Interval = 50;
                 timer.Tick += (s, e) => {
                     try {
-                        if (offen.Count == 0) return;
                         if (DateTime.Now > ende)
                             throw new TimeoutException("Kein passendes Fenster, offen: " +
                                 string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + f.Text)));
+                        if (offen.Count == 0) return;
                         Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && offen.Peek().Passt(f));
                         if (form == null) return;
                         timer.Stop();

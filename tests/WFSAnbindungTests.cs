@@ -14,6 +14,8 @@ namespace OKSTRAWerkzeug.Tests
         /// Startet das Werkzeug, öffnet über sein Menü den WFS-Dialog und führt darin die Schritte aus
         /// </summary>
         public static OKSTRAWerkzeug ImDialog(params Schritt[] schritte) {
+            // Zugriffe auf Fenster aus einem anderen Thread sollen auffallen
+            Control.CheckForIllegalCrossThreadCalls = true;
             OKSTRAWerkzeug werkzeug = new OKSTRAWerkzeug();
             werkzeug.Show();
             Beantworte(() => Menü(werkzeug, "Datei", "WFS-Anbindung..."), schritte);
@@ -62,6 +64,8 @@ namespace OKSTRAWerkzeug.Tests
                     Assert.Contains("<Name>ms:Netzknoten</Name>", f.Controls[0].Text);
                     f.Close();
                 }),
+                Dialog(d => Klicke(d, "buttonCapabilities")),
+                Objektarten("Abbrechen", liste => Assert.Equal(2, liste.Items.Count)),
                 Dialog(d => Klicke(d, "buttonClose")))) { }
         }
 

@@ -21,7 +21,9 @@ namespace OKSTRAWerkzeug.Tests
         [Fact]
         public void DatenZeigenZeigtDieAntwort() {
             using (ImDialog(
-                MitDienst("buttonGetData"),
+                MitDienst("buttonShowCaps"),
+                Bei<Form>(f => f.Close()),
+                Dialog(d => Klicke(d, "buttonGetData")),
                 Objektarten("OK", liste => liste.SetItemChecked(0, true)),
                 Bei<Form>(f => {
                     Assert.Contains("<ms:Netzknoten gml:id=\"Netzknoten.1\">", f.Controls[0].Text);

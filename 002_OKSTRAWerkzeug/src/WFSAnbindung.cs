@@ -113,7 +113,7 @@ namespace OKSTRAWerkzeug
         /// </summary>
         public Objektartliste OaListe {
             get { 
-               if(this.capabilities == null && this.oaliste == null) {
+               if(this.oaliste == null) {
                     getCapabilities();
                }
                return this.oaliste; 
@@ -319,7 +319,7 @@ namespace OKSTRAWerkzeug
         }
 
         private void buttonCapabilities_Click(object sender, System.EventArgs e) {
-            if (this.oaliste == null && this.capabilities == null) {
+            if (this.oaliste == null) {
                 getCapabilities();
             }
             this.oaliste.ZeigeAn();
@@ -424,6 +424,7 @@ namespace OKSTRAWerkzeug
         }
 
         private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e) {
+            this.Invoke((MethodInvoker)delegate {
             ZeigeWarteCursor(this, true); 
             this.buttonCapabilities.Enabled = false;
             this.buttonGetData.Enabled = false;
@@ -437,6 +438,7 @@ namespace OKSTRAWerkzeug
                 werkzeug.Fortschritt.Maximum = 100;
                 werkzeug.Fortschritt.Value = 0;
             }
+            });
             this.meldung = this.eingabe.GibFehlermeldung();
         }
 
