@@ -54,7 +54,7 @@ namespace OKSTRAWerkzeug
         private bool cancelled = false;
         private int selectedVersion = -1;
         private string typename = "TYPENAMES";
-        private string featcount = "COUNT=";
+        private string featcount = "COUNT";
         private System.ComponentModel.IContainer components = null;
 
         public WFSAnbindung(OKSTRAWerkzeug wrkzg) {
@@ -328,7 +328,6 @@ namespace OKSTRAWerkzeug
         private void buttonLesen_Click(object sender, System.EventArgs e) {
             this.Abgebrochen = true;
             this.cancelled = true;
-            Objektartliste oal = this.OaListe;
             if (this.OaListe != null && this.OaListe.AnzahlObjektarten > 0) {
                 this.OaListe.Abgebrochen = false;
                 this.OaListe.ZeigeAn();
