@@ -86,14 +86,14 @@ namespace OKSTRAPlugin
 
             // Only parms[0] is shown; a null or empty parms array gives an empty argument instead
             // of an index error.
-            string a =   "Aufruf Hallo-Welt-Plugin"
+            string meldung = "Aufruf Hallo-Welt-Plugin"
                        + "\n\n  Daten:" + daten
                        + "\n  Argument: " + (((parms != null) && parms.Length > 0)? parms[0] : "")
                        + "\n  Parameter: " + prm
                       + "\n  Anzeige: " + (Anzeige? " ja": " nein");
             
             // The message uses an OK button and the asterisk icon, with "Plugin-Test" as caption.
-            OKSTRAWerkzeug.OKSTRAWerkzeug.MessageBoxShow(a, "Plugin-Test", MessageBoxButtons.OK,
+            OKSTRAWerkzeug.OKSTRAWerkzeug.MessageBoxShow(meldung, "Plugin-Test", MessageBoxButtons.OK,
                                                                           MessageBoxIcon.Asterisk,
                                                                           DialogResult.No);
             // The list is returned unchanged, so callers always get zero results.
